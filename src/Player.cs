@@ -11,6 +11,7 @@ public class Player : MonoBehaviour
     private int coins = 0;
 
     Rigidbody rigidbody;
+    Transform box;
 
     // Start is called before the first frame update
     void Start()
@@ -56,22 +57,22 @@ public class Player : MonoBehaviour
         if(hit.collider && hit.collider.tag == "Box")
         {
             infoText.text = "[E] Взять";
-            // A box is carried only while E is held and the ray still hits it; it is parented to
-            // the head and made kinematic.
+            // E picks up the box the ray hits: parented to the head and kinematic until E is released.
             if (Input.GetKeyDown(KeyCode.E))
             {
-                hit.collider.transform.SetParent(head.transform);
-                hit.collider.GetComponent<Rigidbody>().isKinematic = true;   
-            }
-            if(Input.GetKeyUp(KeyCode.E))
-            {
-                hit.collider.transform.SetParent(null);
-                hit.collider.GetComponent<Rigidbody>().isKinematic = false;    
+                box = hit.collider.transform;
+                box.SetParent(head.transform);
+                box.GetComponent<Rigidbody>().isKinematic = true;
             }
         }
         else
         {
             infoText.text = "+";
+        }
+        if(Input.GetKeyUp(KeyCode.E) && box)
+        {
+            box.SetParent(null);
+            box.GetComponent<Rigidbody>().isKinematic = false;
         }
     }
 
