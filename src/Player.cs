@@ -27,11 +27,11 @@ public class Player : MonoBehaviour
         // Speeds are scaled by deltaTime so movement is frame-rate independent; at 60 fps full
         // input moves about 0.17 units per frame.
         float move = Input.GetAxis("Vertical") * Time.deltaTime * 10;
-        float rotate = Input.GetAxis("Horizontal") * Time.deltaTime * 10;
+        float strafe = Input.GetAxis("Horizontal") * Time.deltaTime * 10;
         float mouseX = Input.GetAxis("Mouse X")*Time.deltaTime*250;
         float mouseY = Input.GetAxis("Mouse Y")*Time.deltaTime*250;
    
-        transform.Translate(rotate, 0, move);
+        transform.Translate(strafe, 0, move);
         transform.Rotate(0, mouseX, 0);
         // Forces pitch and roll to zero so the body only yaws.
         transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
